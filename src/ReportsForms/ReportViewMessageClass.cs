@@ -69,7 +69,7 @@ namespace FormSystem.Forms.ReportsForms
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
@@ -89,7 +89,7 @@ namespace FormSystem.Forms.ReportsForms
                 else
                     return msg;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return msg;
             }
@@ -100,12 +100,6 @@ namespace FormSystem.Forms.ReportsForms
         /// </summary>
         public ReportViewMessageClass()
         {
-            try
-            {
-            }
-            catch (Exception ex)
-            {
-            }
         }
 
         /// <summary>
