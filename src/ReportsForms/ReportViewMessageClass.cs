@@ -25,7 +25,7 @@ namespace FormSystem.Forms.ReportsForms
         /// </summary>
         protected Dictionary<string, Hashtable> dicLanguages = new Dictionary<string, Hashtable>();
 
-        private Dictionary<string, string> keyValuePairs = new Dictionary<string, string>();
+        private Dictionary<string, string> dicWords = new Dictionary<string, string>();
 
         /// <summary>
         /// Fills the code-to-text map only when "Rpt_ToolResources" is present and the configured
@@ -55,13 +55,13 @@ namespace FormSystem.Forms.ReportsForms
                             // both.
                             foreach (string key in htFormLanguages.Keys)
                             {
-                                if (htLanguages.ContainsKey(key) && keyValuePairs.ContainsKey(key) == false)
+                                if (htLanguages.ContainsKey(key) && dicWords.ContainsKey(key) == false)
                                 {
                                     // Null entries are skipped, so every stored value is non-null
                                     // and that code falls back to its default.
                                     if (htLanguages[key] != null)
                                     {
-                                        keyValuePairs.Add(key, htLanguages[key].ToString());
+                                        dicWords.Add(key, htLanguages[key].ToString());
                                     }
                                 }
                             }
@@ -82,9 +82,9 @@ namespace FormSystem.Forms.ReportsForms
         {
             try
             {
-                if (keyValuePairs.ContainsKey(wordCode) && keyValuePairs[wordCode] != null)
+                if (dicWords.ContainsKey(wordCode) && dicWords[wordCode] != null)
                 {
-                    return keyValuePairs[wordCode];
+                    return dicWords[wordCode];
                 }
                 else
                     return msg;
